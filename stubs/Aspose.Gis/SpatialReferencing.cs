@@ -24,13 +24,10 @@ namespace Aspose.Gis.SpatialReferencing
 
     public class Transformation : ICoordinateSequenceFilter
     {
-        private readonly bool _swapSource;
         private readonly MathTransform _mathTransform;
 
-        // EPSG 4326 orders its axes latitude, then longitude; ProjNET takes longitude first.
         internal Transformation(CoordinateSystem source, CoordinateSystem target)
         {
-            _swapSource = source is GeographicCoordinateSystem;
             _mathTransform = new CoordinateTransformationFactory().CreateFromCoordinateSystems(source, target).MathTransform;
         }
 
@@ -48,7 +45,6 @@ namespace Aspose.Gis.SpatialReferencing
         void ICoordinateSequenceFilter.Filter(CoordinateSequence sequence, int i)
         {
             double x = sequence.GetX(i), y = sequence.GetY(i);
-            (x, y) = _swapSource ? (y, x) : (x, y);
             _mathTransform.Transform(ref x, ref y);
             sequence.SetX(i, x);
             sequence.SetY(i, y);

@@ -23,7 +23,7 @@ namespace Aspose.Gis.Demo.Logic
                 var toSrs = SpatialReferenceSystem.WebMercator;// EPSG 3857
                 var transformation = fromSrs.CreateTransformationTo(toSrs);
 
-                var fromGeometry = new Aspose.Gis.Geometries.Point(double.Parse(latitude, CultureInfo.InvariantCulture), double.Parse(longtitude, CultureInfo.InvariantCulture));
+                var fromGeometry = new Aspose.Gis.Geometries.Point(double.Parse(longtitude, CultureInfo.InvariantCulture), double.Parse(latitude, CultureInfo.InvariantCulture));
                 var toGeometry = transformation.Transform(fromGeometry);
 
                 string result = toGeometry.AsText();
